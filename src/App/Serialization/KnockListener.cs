@@ -1,0 +1,142 @@
+namespace App.Serialization;
+
+using ea;
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
+using ng.knock.server.lib;
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+
+/// <summary>
+/// Background service that receives knock packets on one UDP socket and handles each datagram on
+/// its own task, so a slow firewall or store call does not hold up receiving.
+/// </summary>
+public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrapper<ServerConfig> config, SessionManager clientStatus, ClientStore clientRepository, FirewallController iPTableModifier)
+    : BackgroundService
+{
+    private readonly ILogger<KnockListener> Logger = logger;
+    private readonly RegistrationRequest Config = (RegistrationRequest)(object)config;
+    private readonly SessionManager ClientStatus = clientStatus;
+    private readonly ClientStore ClientRepository = clientRepository;
+    private readonly FirewallController IPTableModifier = iPTableModifier;
+    public static readonly string AppBaseDirectory = AppContext.BaseDirectory;
+
+    protected override async Task ExecuteAsync(CancellationToken cancellationToken)
+    {
+        var interfaceAddress = Config.A().InterfaceAddress;
+        var Port = Config.A().ListenerPort;
+
+        // The socket is bound to the configured interface and port for the whole run and disposed
+        // when the loop ends.
+        using var udp = new UdpClient(new IPEndPoint(interfaceAddress, Port));
+
+        while (!cancellationToken.IsCancellationRequested)
+        {
+            var receiveResult = await udp.ReceiveAsync(cancellationToken);
+
+            // Each datagram is handled without awaiting, so the loop returns to receiving at once;
+            // failures surface only through the logging in the handlers below.
+            _ = Task.Run(async () =>
+            {
+                try
+                {
+                    var firstRequest = PacketHeaderParser.A(receiveResult.Buffer);
+
+                    if (!firstRequest.apv.HasValue)
+                        throw new KnockRejectedException(Messages.du());
+
+                    // A client is looked up in the stored clients first, then among the session
+                    // clients, so a temporary client from a key request can also knock.
+                    if (!ClientRepository.A().TryGetValue(firstRequest.apv.Value, out var referenceClient)
+                        && !ClientStatus.a.TryGetValue(firstRequest.apv.Value, out referenceClient)
+                    )
+                        throw new KnockRejectedException(Messages.dV());
+
+                    // The payload can only be read once the client is known, because it is opened
+                    // with that client's encryption key.
+                    var request = KnockPayload.A(receiveResult.Buffer, referenceClient.EncryptionKey);
+
+                    if (!referenceClient.Enabled)
+                    {
+                        Logger.LogWarning(Messages.dv(), request.a(), receiveResult.RemoteEndPoint);
+                        return;
+                    }
+
+                    // Packets older than ValidTicketPeriod milliseconds are rejected; with a
+                    // period of 5000, a packet stamped 6 seconds ago fails.
+                    if (DateTime.Now - request.A() > TimeSpan.FromMilliseconds(Config.A().ValidTicketPeriod))
+                        throw new KnockRejectedException(Messages.dW());
+
+                    switch (request.b())
+                    {
+                        case w.A:
+                            // The first valid knock binds the host name and fingerprint to the
+                            // client, and later knocks must match both.
+                            if (referenceClient.Fingerprint == Packet.alv)
+                            {
+                                Logger.LogInformation(Messages.dw(), request.a());
+                                referenceClient.Register(request.a(), request.B());
+                            }
+                            else
+                            {
+                                if (referenceClient.Fingerprint != request.B() || referenceClient.HostName != request.a())
+                                    throw new KnockRejectedException(Messages.dX());
+                            }
+
+                            referenceClient.Updated = DateTime.Now;
+
+                            await ClientRepository.B();
+
+                            var ports = string.Empty;
+                            foreach (var port in referenceClient.SecuredPorts)
+                                ports += port + Messages.k();
+                            // This drops the trailing separator added after the last port, so it
+                            // needs at least one secured port.
+                            ports = ports[0..^1];
+
+                            IPTableModifier.A(receiveResult.RemoteEndPoint.Address, request.a(), request.B(), ports);
+                            break;
+                        case w.B:
+                            var ipAddress = await Config.a();
+
+                            var session = ClientStatus.A(referenceClient);
+                            break;
+                        case w.b:
+                            Logger.LogInformation(Messages.dw(), request.a());
+
+                            var temporery = ClientStatus.A(referenceClient, request);
+                            ClientRepository.a().Add(temporery);
+
+                            // The new temporary key is returned encrypted under the client's
+                            // current key.
+                            await udp.SendAsync(referenceClient.EncryptionKey.b().A(temporery.EncryptionKey.B()).AsMemory(), receiveResult.RemoteEndPoint, default);
+                            break;
+                    }
+                }
+                catch (KnockRejectedException x)
+                {
+                    Logger.LogError(x, Messages.dx(), $"{receiveResult.RemoteEndPoint}");
+                    IPTableModifier.A(receiveResult.RemoteEndPoint.Address);
+                }
+                catch (Exception x)
+                {
+                    Logger.LogError(x, Messages.dx(), $"{receiveResult.RemoteEndPoint}");
+                    IPTableModifier.A(receiveResult.RemoteEndPoint.Address);
+
+                    throw;
+                }
+            }, cancellationToken);
+        }
+    }
+
+    public override Task StopAsync(CancellationToken cancellationToken)
+    {
+        // The firewall controller is called before the base stop.
+        IPTableModifier.b();
+
+        return base.StopAsync(cancellationToken);
+    }
+}
