@@ -18,7 +18,7 @@ public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrappe
     : BackgroundService
 {
     private readonly ILogger<KnockListener> Logger = logger;
-    private readonly RegistrationRequest Config = (RegistrationRequest)(object)config;
+    private readonly global::b.ConfigWrapper<ServerConfig> Config = config;
     private readonly SessionManager ClientStatus = clientStatus;
     private readonly ClientStore ClientRepository = clientRepository;
     private readonly FirewallController IPTableModifier = iPTableModifier;
@@ -75,7 +75,7 @@ public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrappe
                         case w.A:
                             // The first valid knock binds the host name and fingerprint to the
                             // client, and later knocks must match both.
-                            if (referenceClient.Fingerprint == Packet.alv)
+                            if (referenceClient.Fingerprint == Packet.Sample)
                             {
                                 Logger.LogInformation(Messages.dw(), request.a());
                                 referenceClient.Register(request.a(), request.B());

@@ -15,6 +15,7 @@ namespace App.Serialization
     using global::ng.knock.server.lib.Server;
     using global::ng.lib.Configuration;
     using global::Accounts;
+    using global::ea;
 
     public partial class ServerJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
@@ -113,6 +114,7 @@ namespace App.Serialization
             if (type == typeof(global::System.Boolean)) return this.Boolean(options);
             if (type == typeof(global::System.Byte[])) return this.ByteArray(options);
             if (type == typeof(global::ng.knock.server.lib.Client)) return this.Client(options);
+            if (type == typeof(global::ng.knock.server.lib.EncryptionKey)) return this.EncryptionKey(options);
             if (type == typeof(global::ng.knock.server.lib.ClientDeployment)) return this.ClientDeployment(options);
             if (type == typeof(global::App.Serialization.Handshake)) return this.CreateHandshakeInfo(options);
             if (type == typeof(global::App.Serialization.Profile)) return this.CreateProfileInfo(options);
@@ -152,6 +154,71 @@ namespace App.Serialization
             return null;
         }
 
+        public ServerJsonContext(global::System.Text.Json.JsonSerializerOptions options) : base(options)
+        {
+        }
+
+        /// <inheritdoc/>
+        protected override global::System.Text.Json.JsonSerializerOptions? GeneratedSerializerOptions => CamelCaseOptions;
+
+        private static readonly global::System.Text.Json.Serialization.Metadata.DefaultJsonTypeInfoResolver ReflectionResolver = new();
+
+        /// <summary>
+        /// The options' own converter for the type first, else the metadata that System.Text.Json
+        /// builds by reflection; its member types come back through the switch above.
+        /// </summary>
+        private static JsonTypeInfo<T> Create<T>(global::System.Text.Json.JsonSerializerOptions options) =>
+            TryCreateValueInfo<T>(options, out var info) ? info : (JsonTypeInfo<T>)ReflectionResolver.GetTypeInfo(typeof(T), options);
+
+        private JsonTypeInfo<global::System.ValueTuple<int, byte[]>> ValueTupleOfInt32AndByteArray(JsonSerializerOptions options) => Create<global::System.ValueTuple<int, byte[]>>(options);
+        private JsonTypeInfo<global::System.Boolean> Boolean(JsonSerializerOptions options) => Create<global::System.Boolean>(options);
+        private JsonTypeInfo<global::System.Byte[]> ByteArray(JsonSerializerOptions options) => Create<global::System.Byte[]>(options);
+        private JsonTypeInfo<global::ng.knock.server.lib.Client> Client(JsonSerializerOptions options) => Create<global::ng.knock.server.lib.Client>(options);
+        private JsonTypeInfo<global::ng.knock.server.lib.EncryptionKey> EncryptionKey(JsonSerializerOptions options) => Create<global::ng.knock.server.lib.EncryptionKey>(options);
+        private JsonTypeInfo<global::ng.knock.server.lib.ClientDeployment> ClientDeployment(JsonSerializerOptions options) => Create<global::ng.knock.server.lib.ClientDeployment>(options);
+        private JsonTypeInfo<global::App.Serialization.Handshake> CreateHandshakeInfo(JsonSerializerOptions options) => Create<global::App.Serialization.Handshake>(options);
+        private JsonTypeInfo<global::App.Serialization.Profile> CreateProfileInfo(JsonSerializerOptions options) => Create<global::App.Serialization.Profile>(options);
+        private JsonTypeInfo<global::ng.knock.server.lib.Server.ServerRequest> ServerRequest(JsonSerializerOptions options) => Create<global::ng.knock.server.lib.Server.ServerRequest>(options);
+        private JsonTypeInfo<global::ng.knock.server.lib.ServerConfig> ServerConfig(JsonSerializerOptions options) => Create<global::ng.knock.server.lib.ServerConfig>(options);
+        private JsonTypeInfo<global::ng.lib.Configuration.BaseConfig> CreateBaseConfigTypeInfo(JsonSerializerOptions options) => Create<global::ng.lib.Configuration.BaseConfig>(options);
+        private JsonTypeInfo<global::Accounts.ClientList<global::ng.knock.server.lib.Client>> CreateClientListTypeInfo(JsonSerializerOptions options) => Create<global::Accounts.ClientList<global::ng.knock.server.lib.Client>>(options);
+        private JsonTypeInfo<global::Accounts.Envelope> CreatePairTypeInfo(JsonSerializerOptions options) => Create<global::Accounts.Envelope>(options);
+        private JsonTypeInfo<global::Accounts.ConnectionState> CreateRecordTypeInfo(JsonSerializerOptions options) => Create<global::Accounts.ConnectionState>(options);
+        private JsonTypeInfo<global::Accounts.ClientState> CreateGroupTypeInfo(JsonSerializerOptions options) => Create<global::Accounts.ClientState>(options);
+        private JsonTypeInfo<global::Accounts.ClientInfo> CreateCTypeInfo(JsonSerializerOptions options) => Create<global::Accounts.ClientInfo>(options);
+        private JsonTypeInfo<global::Accounts.ClientRecord> CreateBTypeInfo(JsonSerializerOptions options) => Create<global::Accounts.ClientRecord>(options);
+        private JsonTypeInfo<global::Accounts.Route> CreateFTypeInfo(JsonSerializerOptions options) => Create<global::Accounts.Route>(options);
+        private JsonTypeInfo<global::Accounts.Lease> CreateLeaseInfo(JsonSerializerOptions options) => Create<global::Accounts.Lease>(options);
+        private JsonTypeInfo<global::Accounts.Item> CreateItemInfo(JsonSerializerOptions options) => Create<global::Accounts.Item>(options);
+        private JsonTypeInfo<global::Accounts.Notice> CreateNoticeInfo(JsonSerializerOptions options) => Create<global::Accounts.Notice>(options);
+        private JsonTypeInfo<global::Accounts.Report> CreateReportInfo(JsonSerializerOptions options) => Create<global::Accounts.Report>(options);
+        private JsonTypeInfo<global::App.Serialization.Session> CreateSessionInfo(JsonSerializerOptions options) => Create<global::App.Serialization.Session>(options);
+        private JsonTypeInfo<global::App.Serialization.Packet> CreatePacketInfo(JsonSerializerOptions options) => Create<global::App.Serialization.Packet>(options);
+        private JsonTypeInfo<global::App.Serialization.Header> CreateHeaderInfo(JsonSerializerOptions options) => Create<global::App.Serialization.Header>(options);
+        private JsonTypeInfo<global::System.Collections.Generic.List<global::ng.knock.server.lib.Client>> CreateClientListInfo(JsonSerializerOptions options) => Create<global::System.Collections.Generic.List<global::ng.knock.server.lib.Client>>(options);
+        private JsonTypeInfo<global::System.Collections.Generic.List<global::Accounts.ClientRecord>> CreatePageListInfo(JsonSerializerOptions options) => Create<global::System.Collections.Generic.List<global::Accounts.ClientRecord>>(options);
+        private JsonTypeInfo<global::System.Collections.Generic.List<global::Accounts.Item>> CreateItemListInfo(JsonSerializerOptions options) => Create<global::System.Collections.Generic.List<global::Accounts.Item>>(options);
+        private JsonTypeInfo<global::System.Collections.Generic.List<global::System.UInt16>> CreateCodeListInfo(JsonSerializerOptions options) => Create<global::System.Collections.Generic.List<global::System.UInt16>>(options);
+        private JsonTypeInfo<global::System.ComponentModel.BindingList<global::ng.knock.server.lib.Client>> CreateClientBindingListInfo(JsonSerializerOptions options) => Create<global::System.ComponentModel.BindingList<global::ng.knock.server.lib.Client>>(options);
+        private JsonTypeInfo<global::System.DateTime> DateTime(JsonSerializerOptions options) => Create<global::System.DateTime>(options);
+        private JsonTypeInfo<global::System.Guid> Guid(JsonSerializerOptions options) => Create<global::System.Guid>(options);
+
+        /// <summary>
+        /// System.Text.Json has no built-in shape for an address, so this hands over the converter
+        /// that writes its string form, unless the options register their own.
+        /// </summary>
+        private JsonTypeInfo<global::System.Net.IPAddress> IPAddress(JsonSerializerOptions options) =>
+            TryCreateValueInfo<global::System.Net.IPAddress>(options, out var info) ? info : JsonMetadataServices.CreateValueInfo<global::System.Net.IPAddress>(options, new global::App.Serialization.IPAddressConverter());
+
+        private JsonTypeInfo<global::System.Net.Sockets.AddressFamily> AddressFamily(JsonSerializerOptions options) => Create<global::System.Net.Sockets.AddressFamily>(options);
+        private JsonTypeInfo<global::System.Version> Version(JsonSerializerOptions options) => Create<global::System.Version>(options);
+        private JsonTypeInfo<global::System.Int32> Int32(JsonSerializerOptions options) => Create<global::System.Int32>(options);
+        private JsonTypeInfo<global::System.Nullable<global::System.Int32>> NullableInt32(JsonSerializerOptions options) => Create<global::System.Nullable<global::System.Int32>>(options);
+        private JsonTypeInfo<global::System.Int64> Int64(JsonSerializerOptions options) => Create<global::System.Int64>(options);
+        private JsonTypeInfo<global::System.String> String(JsonSerializerOptions options) => Create<global::System.String>(options);
+        private JsonTypeInfo<global::System.UInt16> UInt16(JsonSerializerOptions options) => Create<global::System.UInt16>(options);
+        private JsonTypeInfo<global::System.UInt16[]> UInt16Array(JsonSerializerOptions options) => Create<global::System.UInt16[]>(options);
+
         /// <summary>
         /// Both settings shape every saved settings file and client list. PropertyNamingPolicy
         /// turns a member named ClientId into "clientId", and WriteIndented puts each property on
@@ -167,7 +234,7 @@ namespace App.Serialization
         /// The attribute keeps this self-referencing static out of debugger views.
         /// </summary>
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        private static readonly ServerJsonContext Default = new global::App.Serialization.ServerJsonContext(new global::System.Text.Json.JsonSerializerOptions(global::App.Serialization.ServerJsonContext.CamelCaseOptions));
+        internal static readonly ServerJsonContext Default = new global::App.Serialization.ServerJsonContext(new global::System.Text.Json.JsonSerializerOptions(global::App.Serialization.ServerJsonContext.CamelCaseOptions));
 
         /// <summary>
         /// Property names are encoded once at type load, so writing them later needs no per-call

@@ -1,0 +1,55 @@
+namespace App.Serialization;
+
+using ng.knock.server.lib;
+using System;
+using System.Buffers.Binary;
+using System.Text;
+
+/// <summary>
+/// The kind of a knock request.
+/// </summary>
+public enum w : byte
+{
+    /// <summary>Opens the client's ports.</summary>
+    A = 0,
+    /// <summary>Asks for a session.</summary>
+    B = 1,
+    /// <summary>Asks for a temporary key.</summary>
+    b = 2,
+}
+
+/// <summary>
+/// A knock request, as its sender stamped it.
+/// </summary>
+public class Handshake(w kind, long unixTimeMilliseconds, Packet fingerprint, string hostName)
+{
+    public string a() => hostName;
+
+    public DateTime A() => DateTimeOffset.FromUnixTimeMilliseconds(unixTimeMilliseconds).LocalDateTime;
+
+    public w b() => kind;
+
+    public Packet B() => fingerprint;
+}
+
+/// <summary>
+/// Opens the encrypted part of a knock datagram, which follows the header: one byte of request
+/// kind, the Unix time in milliseconds (little-endian), the 39-byte fingerprint, then the host
+/// name in UTF-8.
+/// </summary>
+public static class KnockPayload
+{
+    private const int StampOffset = 1;
+    private const int FingerprintOffset = StampOffset + sizeof(long);
+    private const int HostNameOffset = FingerprintOffset + 39;
+
+    public static Handshake A(byte[] datagram, EncryptionKey key)
+    {
+        var plain = key.b().a(datagram[PacketHeaderParser.Length..]);
+        return new Handshake(
+            (w)plain[0],
+            BinaryPrimitives.ReadInt64LittleEndian(plain.AsSpan(StampOffset)),
+            Packet.FromBytes(plain[FingerprintOffset..HostNameOffset]),
+            Encoding.UTF8.GetString(plain, HostNameOffset, plain.Length - HostNameOffset));
+    }
+}

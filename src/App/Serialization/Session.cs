@@ -1,0 +1,5 @@
+namespace App.Serialization;
+
+using System;
+
+public record Session(Guid Key, string Label);

@@ -1,0 +1,3 @@
+namespace ng.knock.server.lib;
+
+public class ClientDeployment;

@@ -1,0 +1,3 @@
+namespace ng.knock.server.lib.Server;
+
+public class ServerRequest;

@@ -1,0 +1,35 @@
+namespace ng.knock.server.lib;
+
+using App.Serialization;
+using System;
+using System.Collections.Concurrent;
+
+/// <summary>
+/// Sessions and the temporary clients that key requests make, kept in memory.
+/// </summary>
+public class SessionManager
+{
+    public readonly ConcurrentDictionary<Guid, Client> a = new();
+
+    public Session A(Client client) => new(Guid.NewGuid(), client.HostName);
+
+    /// <summary>
+    /// Makes a temporary client with a new id and key, bound to the requesting host and
+    /// fingerprint, that opens the reference client's ports.
+    /// </summary>
+    public Client A(Client reference, Handshake request)
+    {
+        var client = new Client
+        {
+            Id = Guid.NewGuid(),
+            EncryptionKey = new EncryptionKey(),
+            HostName = request.a(),
+            Fingerprint = request.B(),
+            SecuredPorts = reference.SecuredPorts,
+            Enabled = true,
+            Updated = DateTime.Now,
+        };
+        a[client.Id] = client;
+        return client;
+    }
+}
