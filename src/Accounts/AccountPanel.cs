@@ -150,7 +150,7 @@ namespace Accounts
                 await service.A(z);
                 MessageBox.Show(Messages.SuccessMessage());
             }
-            catch (ApiException z)
+            catch (AppException2 z)
             {
                 MessageBox.Show(z.Message, Messages.ServerErrorCaption());
             }
@@ -194,10 +194,10 @@ namespace Accounts
                 await service.A(new ClientInfo(changeLoginTextBox.Text, newPasswordTextBox.Text, userId)).ConfigureAwait(false);
                 MessageBox.Show(Messages.SuccessMessage());
             }
-            catch (b.ValidationException) {
+            catch (App.Failures.SpecificException) {
                 MessageBox.Show(Messages.InvalidPasswordMessage(), Messages.ValidationCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            catch(ApiException z) {
+            catch(AppException2 z) {
                 MessageBox.Show(z.Message, Messages.ServerErrorCaption());
             }
             catch(Exception aa) {

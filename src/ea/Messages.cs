@@ -106,7 +106,7 @@ public static class Messages
     public static string EmailErrorLabelName() => "emailErrorLabel";
     public static string PhoneErrorLabelName() => "phoneErrorLabel";
     public static string CategoryLabelName() => "categoryLabel";
-    public static string CategoryLabelText() => "Category";
+    public static string CategoryLabelText() => "Type";
     public static string CategoryOption1() => "Private";
     public static string CategoryOption2() => "Business";
     public static string CategoryOption3() => "Other";
@@ -118,7 +118,7 @@ public static class Messages
     public static string ChangePasswordText() => "Change password";
     public static string NewPasswordTextBoxName() => "newPasswordTextBox";
     public static string NewPasswordLabelName() => "newPasswordLabel";
-    public static string NewPasswordLabelText() => "New password";
+    public static string NewPasswordLabelText() => "Password";
     public static string ChangeLoginTextBoxName() => "changeLoginTextBox";
     public static string ChangeLoginLabelName() => "changeLoginLabel";
     public static string ChangeLoginLabelText() => "Login";
@@ -134,7 +134,7 @@ public static class Messages
     public static string PasswordMismatchLabelName() => "passwordMismatchLabel";
     public static string PasswordMismatchText() => "The passwords do not match";
     public static string GeneratePasswordButtonName() => "generatePasswordButton";
-    public static string GeneratePasswordButtonText() => "Generate password";
+    public static string GeneratePasswordButtonText() => "Generate";
 
     // The server's start and its firewall controller.
     public static string ServerSettingsFileName() => "server.json";
