@@ -6,6 +6,7 @@ using Microsoft.Extensions.Logging;
 using ng.knock.server.lib;
 using System.Collections.Concurrent;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
@@ -52,6 +53,9 @@ sealed class KnockServer : IAsyncDisposable, ILoggerProvider, ILogger
         builder.Logging.AddProvider(server);
         server.Host = builder.Build();
         await server.Host.StartAsync();
+        // The listener binds its socket on its own task, which may run after StartAsync returns.
+        for (var waited = 0; !IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners().Any(endPoint => endPoint.Port == server.Port) && waited < 10000; waited += 10)
+            await Task.Delay(10);
         return server;
     }
 
