@@ -67,6 +67,7 @@ namespace Accounts
             phoneTextBox.TextChanged += OnPhoneChanged;
             emailTextBox.TextChanged += OnEmailChanged;
             confirmPasswordTextBox.TextChanged += OnConfirmPasswordChanged;
+            passwordTextBox.TextChanged += OnConfirmPasswordChanged;
             this.MouseMove += OnMouseMove;
             
             service = x;

@@ -12,6 +12,6 @@ namespace Accounts
         public AppException2() : base() { }
         public AppException2(string message) : base(message) { }
         public AppException2(string message, System.Exception innerException) : base(message, innerException) { }
-        protected AppException2(SerializationInfo info, StreamingContext context) { }
+        protected AppException2(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 }

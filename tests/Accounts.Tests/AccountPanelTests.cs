@@ -119,6 +119,11 @@ namespace Accounts.Tests
             panel.MoveMouse();
             Assert.Equal(Messages.ErrorCaption(), Click(Messages.RegisterButtonName()));
             Assert.Null(service.Request);
+
+            Type(Messages.PasswordTextBoxName(), "secreT");
+            panel.MoveMouse();
+            Assert.True(Find<Label>(Messages.PasswordMismatchLabelName()).Visible);
+            Assert.False(Find<Button>(Messages.RegisterButtonName()).Enabled);
         }
 
         [Fact]

@@ -93,8 +93,10 @@ public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrappe
                             var ports = string.Empty;
                             foreach (var port in referenceClient.SecuredPorts)
                                 ports += port + Messages.k();
-                            // This drops the trailing separator added after the last port, so it
-                            // needs at least one secured port.
+                            // A client with no secured ports has nothing to open; otherwise this
+                            // drops the trailing separator added after the last port.
+                            if (ports.Length == 0)
+                                break;
                             ports = ports[0..^1];
 
                             IPTableModifier.A(receiveResult.RemoteEndPoint.Address, request.a(), request.B(), ports);

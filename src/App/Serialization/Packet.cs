@@ -22,10 +22,11 @@ public readonly struct Packet: IEquatable<Packet>
     public static Packet FromBytes(byte[] bytes)
     {
         ArgumentNullException.ThrowIfNull(bytes, ea.Messages.CI());
-        // The byte count is checked here and the char count again in the constructor, so only 39
-        // bytes that decode to 39 chars, one byte each, are accepted.
+        // The byte count is checked here, the decoder throws on bytes that are not UTF-8, and the
+        // char count is checked again in the constructor, so only 39 bytes that decode to 39 chars,
+        // one byte each, are accepted.
         if (bytes.Length != 39) throw new FormatException(ea.Messages.Ci());
-        return new Packet(System.Text.Encoding.UTF8.GetString(bytes));
+        return new Packet(new System.Text.UTF8Encoding(false, true).GetString(bytes));
     }
 
 
