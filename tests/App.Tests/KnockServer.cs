@@ -54,8 +54,7 @@ sealed class KnockServer : IAsyncDisposable, ILoggerProvider, ILogger
         server.Host = builder.Build();
         await server.Host.StartAsync();
         // The listener binds its socket on its own task, which may run after StartAsync returns.
-        for (var waited = 0; !IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners().Any(endPoint => endPoint.Port == server.Port) && waited < 10000; waited += 10)
-            await Task.Delay(10);
+        await Until(() => IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners().Any(endPoint => endPoint.Port == server.Port));
         return server;
     }
 
@@ -87,14 +86,18 @@ sealed class KnockServer : IAsyncDisposable, ILoggerProvider, ILogger
 
     public async Task<string[]> WaitForFirewallCalls(int count)
     {
-        for (var waited = 0; FirewallCalls.Length < count && waited < 10000; waited += 50)
-            await Task.Delay(50);
+        await Until(() => FirewallCalls.Length >= count);
         return FirewallCalls;
     }
 
-    public async Task WaitForLog(LogLevel level, int count = 1)
+    public Task WaitForLog(LogLevel level, int count = 1) => Until(() => Log.Count(entry => entry.Level == level) >= count);
+
+    /// <summary>
+    /// Polls until the condition holds or ten seconds have passed.
+    /// </summary>
+    static async Task Until(Func<bool> condition)
     {
-        for (var waited = 0; Log.Count(entry => entry.Level == level) < count && waited < 10000; waited += 50)
+        for (var waited = 0; !condition() && waited < 10000; waited += 50)
             await Task.Delay(50);
     }
 
