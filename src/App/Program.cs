@@ -1,11 +1,11 @@
 namespace App;
 
 using App.Serialization;
-using b;
 using ea;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using ng.knock.server.lib;
+using ng.lib.Configuration;
 using System.IO;
 
 public static class Program

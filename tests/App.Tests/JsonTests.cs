@@ -1,7 +1,7 @@
 namespace App.Tests;
 
-using b;
 using ng.knock.server.lib;
+using ng.lib.Configuration;
 using System.Net;
 using Xunit;
 
@@ -17,8 +17,8 @@ public class JsonTests
 
         var config = new ConfigWrapper<ServerConfig>(path);
 
-        Assert.Equal((IPAddress.Loopback, 62201, 5000), (config.A().InterfaceAddress, config.A().ListenerPort, config.A().ValidTicketPeriod));
-        Assert.Equal(IPAddress.Loopback, await config.a());
+        Assert.Equal((IPAddress.Loopback, 62201, 5000), (config.Get().InterfaceAddress, config.Get().ListenerPort, config.Get().ValidTicketPeriod));
+        Assert.Equal(IPAddress.Loopback, await config.GetServerAddressAsync());
     }
 
     [Fact]

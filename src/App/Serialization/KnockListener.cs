@@ -4,6 +4,7 @@ using ea;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using ng.knock.server.lib;
+using ng.lib.Configuration;
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -14,11 +15,11 @@ using System.Threading.Tasks;
 /// Background service that receives knock packets on one UDP socket and handles each datagram on
 /// its own task, so a slow firewall or store call does not hold up receiving.
 /// </summary>
-public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrapper<ServerConfig> config, SessionManager clientStatus, ClientStore clientRepository, FirewallController iPTableModifier)
+public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerConfig> config, SessionManager clientStatus, ClientStore clientRepository, FirewallController iPTableModifier)
     : BackgroundService
 {
     private readonly ILogger<KnockListener> Logger = logger;
-    private readonly global::b.ConfigWrapper<ServerConfig> Config = config;
+    private readonly ConfigWrapper<ServerConfig> Config = config;
     private readonly SessionManager ClientStatus = clientStatus;
     private readonly ClientStore ClientRepository = clientRepository;
     private readonly FirewallController IPTableModifier = iPTableModifier;
@@ -26,8 +27,8 @@ public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrappe
 
     protected override async Task ExecuteAsync(CancellationToken cancellationToken)
     {
-        var interfaceAddress = Config.A().InterfaceAddress;
-        var Port = Config.A().ListenerPort;
+        var interfaceAddress = Config.Get().InterfaceAddress;
+        var Port = Config.Get().ListenerPort;
 
         // The socket is bound to the configured interface and port for the whole run and disposed
         // when the loop ends.
@@ -67,7 +68,7 @@ public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrappe
 
                     // Packets older than ValidTicketPeriod milliseconds are rejected; with a
                     // period of 5000, a packet stamped 6 seconds ago fails.
-                    if (DateTime.Now - request.A() > TimeSpan.FromMilliseconds(Config.A().ValidTicketPeriod))
+                    if (DateTime.Now - request.A() > TimeSpan.FromMilliseconds(Config.Get().ValidTicketPeriod))
                         throw new KnockRejectedException(Messages.dW());
 
                     switch (request.b())
@@ -102,7 +103,7 @@ public class KnockListener(ILogger<KnockListener> logger, global::b.ConfigWrappe
                             IPTableModifier.A(receiveResult.RemoteEndPoint.Address, request.a(), request.B(), ports);
                             break;
                         case w.B:
-                            var ipAddress = await Config.a();
+                            var ipAddress = await Config.GetServerAddressAsync();
 
                             var session = ClientStatus.A(referenceClient);
                             break;
