@@ -50,7 +50,7 @@ public static class Messages
     public static string BO() => "phone";
     public static string Bo() => "number";
     public static string BP() => "category";
-    public static string Bp() => "apv";
+    public static string Bp() => "clientId";
     public static string BS() => "address";
     public static string Bs() => "port";
     public static string BT() => "state";

@@ -20,13 +20,13 @@ public class KnockListenerTests
         await using var server = await StartAsync(client);
         var before = DateTime.Now;
 
-        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, w.A, Fingerprint, "laptop"));
+        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, RequestKind.OpenPorts, Fingerprint, "laptop"));
         Assert.Equal([string.Format(Accept, "laptop")], await server.WaitForFirewallCalls(1));
         var stored = new ClientStore(server.ClientsFile).A()[client.Id];
         Assert.Equal(("laptop", Fingerprint), (stored.HostName, stored.Fingerprint.Text));
         Assert.True(stored.Updated >= before);
 
-        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, w.A, Fingerprint.Replace('1', 'f'), "laptop"));
+        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, RequestKind.OpenPorts, Fingerprint.Replace('1', 'f'), "laptop"));
         Assert.Equal(Drop, (await server.WaitForFirewallCalls(2)).ElementAtOrDefault(1));
     }
 
@@ -38,9 +38,9 @@ public class KnockListenerTests
         byte[][] rejected =
         [
             new byte[15],
-            Knock(Guid.NewGuid(), client.EncryptionKey.Key, w.A, Fingerprint, "laptop"),
-            Knock(client.Id, client.EncryptionKey.Key, w.A, Fingerprint, "laptop", DateTimeOffset.UtcNow.AddSeconds(-6)),
-            Knock(client.Id, new EncryptionKey().Key, w.A, Fingerprint, "laptop"),
+            Knock(Guid.NewGuid(), client.EncryptionKey.Key, RequestKind.OpenPorts, Fingerprint, "laptop"),
+            Knock(client.Id, client.EncryptionKey.Key, RequestKind.OpenPorts, Fingerprint, "laptop", DateTimeOffset.UtcNow.AddSeconds(-6)),
+            Knock(client.Id, new EncryptionKey().Key, RequestKind.OpenPorts, Fingerprint, "laptop"),
         ];
 
         for (var i = 0; i < rejected.Length; i++)
@@ -59,7 +59,7 @@ public class KnockListenerTests
         client.Enabled = false;
         await using var server = await StartAsync(client);
 
-        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, w.A, Fingerprint, "laptop"));
+        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, RequestKind.OpenPorts, Fingerprint, "laptop"));
         await server.WaitForLog(LogLevel.Warning);
 
         Assert.Contains(server.Log, entry => entry.Level == LogLevel.Warning && entry.Text.Contains("laptop"));
@@ -72,13 +72,13 @@ public class KnockListenerTests
         var client = NewClient();
         await using var server = await StartAsync(client);
 
-        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, w.b, Fingerprint, "phone"));
+        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, RequestKind.TemporaryKey, Fingerprint, "phone"));
         var reply = await server.Udp.ReceiveAsync().WaitAsync(TimeSpan.FromSeconds(10));
         var key = Decrypt(client.EncryptionKey.Key, reply.Buffer);
         Assert.Equal(32, key.Length);
 
         var temporary = server.Host.Services.GetRequiredService<SessionManager>().a.Values.Single(candidate => candidate.EncryptionKey.Key.SequenceEqual(key));
-        await server.SendAsync(Knock(temporary.Id, key, w.A, Fingerprint, "phone"));
+        await server.SendAsync(Knock(temporary.Id, key, RequestKind.OpenPorts, Fingerprint, "phone"));
         Assert.Equal([string.Format(Accept, "phone")], await server.WaitForFirewallCalls(1));
     }
 
@@ -88,7 +88,7 @@ public class KnockListenerTests
         var client = NewClient();
         await using var server = await StartAsync(client);
 
-        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, w.B, Fingerprint, "laptop"));
+        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, RequestKind.Session, Fingerprint, "laptop"));
         await Task.Delay(500);
 
         Assert.DoesNotContain(server.Log, entry => entry.Level >= LogLevel.Error);
@@ -100,7 +100,7 @@ public class KnockListenerTests
     {
         var client = NewClient();
         await using var server = await StartAsync(client);
-        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, w.A, Fingerprint, "laptop"));
+        await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, RequestKind.OpenPorts, Fingerprint, "laptop"));
         await server.WaitForFirewallCalls(1);
         await server.SendAsync(new byte[1]);
         await server.WaitForFirewallCalls(2);

@@ -64,7 +64,7 @@ sealed class KnockServer : IAsyncDisposable, ILoggerProvider, ILogger
     /// A knock datagram as the README lays it out: the client id, then AES-CBC under the key with
     /// the IV in front, of kind, stamp, fingerprint and host name.
     /// </summary>
-    public static byte[] Knock(Guid id, byte[] key, w kind, string fingerprint, string hostName, DateTimeOffset? stamp = null)
+    public static byte[] Knock(Guid id, byte[] key, RequestKind kind, string fingerprint, string hostName, DateTimeOffset? stamp = null)
     {
         byte[] plain = [(byte)kind, .. BitConverter.GetBytes((stamp ?? DateTimeOffset.UtcNow).ToUnixTimeMilliseconds()),
             .. Encoding.UTF8.GetBytes(fingerprint), .. Encoding.UTF8.GetBytes(hostName)];

@@ -28,11 +28,11 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
     protected override async Task ExecuteAsync(CancellationToken cancellationToken)
     {
         var interfaceAddress = Config.Get().InterfaceAddress;
-        var Port = Config.Get().ListenerPort;
+        var listenerPort = Config.Get().ListenerPort;
 
         // The socket is bound to the configured interface and port for the whole run and disposed
         // when the loop ends.
-        using var udp = new UdpClient(new IPEndPoint(interfaceAddress, Port));
+        using var udp = new UdpClient(new IPEndPoint(interfaceAddress, listenerPort));
 
         while (!cancellationToken.IsCancellationRequested)
         {
@@ -44,46 +44,46 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
             {
                 try
                 {
-                    var firstRequest = PacketHeaderParser.A(receiveResult.Buffer);
+                    var header = PacketHeaderParser.Parse(receiveResult.Buffer);
 
-                    if (!firstRequest.apv.HasValue)
+                    if (!header.ClientId.HasValue)
                         throw new KnockRejectedException(Messages.du());
 
                     // A client is looked up in the stored clients first, then among the session
                     // clients, so a temporary client from a key request can also knock.
-                    if (!ClientRepository.A().TryGetValue(firstRequest.apv.Value, out var referenceClient)
-                        && !ClientStatus.a.TryGetValue(firstRequest.apv.Value, out referenceClient)
+                    if (!ClientRepository.A().TryGetValue(header.ClientId.Value, out var referenceClient)
+                        && !ClientStatus.a.TryGetValue(header.ClientId.Value, out referenceClient)
                     )
                         throw new KnockRejectedException(Messages.dV());
 
                     // The payload can only be read once the client is known, because it is opened
                     // with that client's encryption key.
-                    var request = KnockPayload.A(receiveResult.Buffer, referenceClient.EncryptionKey);
+                    var request = KnockPayload.Read(receiveResult.Buffer, referenceClient.EncryptionKey);
 
                     if (!referenceClient.Enabled)
                     {
-                        Logger.LogWarning(Messages.dv(), request.a(), receiveResult.RemoteEndPoint);
+                        Logger.LogWarning(Messages.dv(), request.HostName(), receiveResult.RemoteEndPoint);
                         return;
                     }
 
                     // Packets older than ValidTicketPeriod milliseconds are rejected; with a
                     // period of 5000, a packet stamped 6 seconds ago fails.
-                    if (DateTime.Now - request.A() > TimeSpan.FromMilliseconds(Config.Get().ValidTicketPeriod))
+                    if (DateTime.Now - request.Stamp() > TimeSpan.FromMilliseconds(Config.Get().ValidTicketPeriod))
                         throw new KnockRejectedException(Messages.dW());
 
-                    switch (request.b())
+                    switch (request.Kind())
                     {
-                        case w.A:
+                        case RequestKind.OpenPorts:
                             // The first valid knock binds the host name and fingerprint to the
                             // client, and later knocks must match both.
                             if (referenceClient.Fingerprint == Packet.Sample)
                             {
-                                Logger.LogInformation(Messages.dw(), request.a());
-                                referenceClient.Register(request.a(), request.B());
+                                Logger.LogInformation(Messages.dw(), request.HostName());
+                                referenceClient.Register(request.HostName(), request.Fingerprint());
                             }
                             else
                             {
-                                if (referenceClient.Fingerprint != request.B() || referenceClient.HostName != request.a())
+                                if (referenceClient.Fingerprint != request.Fingerprint() || referenceClient.HostName != request.HostName())
                                     throw new KnockRejectedException(Messages.dX());
                             }
 
@@ -100,22 +100,22 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
                                 break;
                             ports = ports[0..^1];
 
-                            IPTableModifier.A(receiveResult.RemoteEndPoint.Address, request.a(), request.B(), ports);
+                            IPTableModifier.A(receiveResult.RemoteEndPoint.Address, request.HostName(), request.Fingerprint(), ports);
                             break;
-                        case w.B:
+                        case RequestKind.Session:
                             var ipAddress = await Config.GetServerAddressAsync();
 
                             var session = ClientStatus.A(referenceClient);
                             break;
-                        case w.b:
-                            Logger.LogInformation(Messages.dw(), request.a());
+                        case RequestKind.TemporaryKey:
+                            Logger.LogInformation(Messages.dw(), request.HostName());
 
-                            var temporery = ClientStatus.A(referenceClient, request);
-                            ClientRepository.a().Add(temporery);
+                            var temporaryClient = ClientStatus.A(referenceClient, request);
+                            ClientRepository.a().Add(temporaryClient);
 
                             // The new temporary key is returned encrypted under the client's
                             // current key.
-                            await udp.SendAsync(referenceClient.EncryptionKey.b().A(temporery.EncryptionKey.B()).AsMemory(), receiveResult.RemoteEndPoint, default);
+                            await udp.SendAsync(referenceClient.EncryptionKey.b().A(temporaryClient.EncryptionKey.B()).AsMemory(), receiveResult.RemoteEndPoint, default);
                             break;
                     }
                 }

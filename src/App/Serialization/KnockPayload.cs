@@ -8,28 +8,28 @@ using System.Text;
 /// <summary>
 /// The kind of a knock request.
 /// </summary>
-public enum w : byte
+public enum RequestKind : byte
 {
     /// <summary>Opens the client's ports.</summary>
-    A = 0,
+    OpenPorts = 0,
     /// <summary>Asks for a session.</summary>
-    B = 1,
+    Session = 1,
     /// <summary>Asks for a temporary key.</summary>
-    b = 2,
+    TemporaryKey = 2,
 }
 
 /// <summary>
 /// A knock request, as its sender stamped it.
 /// </summary>
-public class Handshake(w kind, long unixTimeMilliseconds, Packet fingerprint, string hostName)
+public class Handshake(RequestKind kind, long unixTimeMilliseconds, Packet fingerprint, string hostName)
 {
-    public string a() => hostName;
+    public string HostName() => hostName;
 
-    public DateTime A() => DateTimeOffset.FromUnixTimeMilliseconds(unixTimeMilliseconds).LocalDateTime;
+    public DateTime Stamp() => DateTimeOffset.FromUnixTimeMilliseconds(unixTimeMilliseconds).LocalDateTime;
 
-    public w b() => kind;
+    public RequestKind Kind() => kind;
 
-    public Packet B() => fingerprint;
+    public Packet Fingerprint() => fingerprint;
 }
 
 /// <summary>
@@ -43,11 +43,11 @@ public static class KnockPayload
     private const int FingerprintOffset = StampOffset + sizeof(long);
     private const int HostNameOffset = FingerprintOffset + 39;
 
-    public static Handshake A(byte[] datagram, EncryptionKey key)
+    public static Handshake Read(byte[] datagram, EncryptionKey key)
     {
         var plain = key.b().a(datagram[PacketHeaderParser.Length..]);
         return new Handshake(
-            (w)plain[0],
+            (RequestKind)plain[0],
             BinaryPrimitives.ReadInt64LittleEndian(plain.AsSpan(StampOffset)),
             Packet.FromBytes(plain[FingerprintOffset..HostNameOffset]),
             Encoding.UTF8.GetString(plain, HostNameOffset, plain.Length - HostNameOffset));

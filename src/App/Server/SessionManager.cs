@@ -23,8 +23,8 @@ public class SessionManager
         {
             Id = Guid.NewGuid(),
             EncryptionKey = new EncryptionKey(),
-            HostName = request.a(),
-            Fingerprint = request.B(),
+            HostName = request.HostName(),
+            Fingerprint = request.Fingerprint(),
             SecuredPorts = reference.SecuredPorts,
             Enabled = true,
             Updated = DateTime.Now,
