@@ -29,10 +29,10 @@ public class JsonTests
         var store = new ClientStore(path);
         var client = new Client { Id = Guid.NewGuid(), Enabled = true, SecuredPorts = [22, 443], Updated = new DateTime(2026, 12, 13, 20, 0, 0) };
         client.Register("laptop", new("1a2b:3c4d:5e6f:7a8b:9c0d:1e2f:3a4b:5c6d"));
-        store.A()[client.Id] = client;
+        store.GetClients()[client.Id] = client;
 
-        await store.B();
-        var read = new ClientStore(path).A()[client.Id];
+        await store.SaveAsync();
+        var read = new ClientStore(path).GetClients()[client.Id];
 
         Assert.Contains("\"fingerprint\": \"1a2b:3c4d:5e6f:7a8b:9c0d:1e2f:3a4b:5c6d\"", File.ReadAllText(path));
         Assert.Equal(client.EncryptionKey.Key, read.EncryptionKey.Key);

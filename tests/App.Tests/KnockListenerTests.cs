@@ -22,7 +22,7 @@ public class KnockListenerTests
 
         await server.SendAsync(Knock(client.Id, client.EncryptionKey.Key, RequestKind.OpenPorts, Fingerprint, "laptop"));
         Assert.Equal([string.Format(Accept, "laptop")], await server.WaitForFirewallCalls(1));
-        var stored = new ClientStore(server.ClientsFile).A()[client.Id];
+        var stored = new ClientStore(server.ClientsFile).GetClients()[client.Id];
         Assert.Equal(("laptop", Fingerprint), (stored.HostName, stored.Fingerprint.Text));
         Assert.True(stored.Updated >= before);
 
@@ -77,7 +77,7 @@ public class KnockListenerTests
         var key = Decrypt(client.EncryptionKey.Key, reply.Buffer);
         Assert.Equal(32, key.Length);
 
-        var temporary = server.Host.Services.GetRequiredService<SessionManager>().a.Values.Single(candidate => candidate.EncryptionKey.Key.SequenceEqual(key));
+        var temporary = server.Host.Services.GetRequiredService<SessionManager>().SessionClients.Values.Single(candidate => candidate.EncryptionKey.Key.SequenceEqual(key));
         await server.SendAsync(Knock(temporary.Id, key, RequestKind.OpenPorts, Fingerprint, "phone"));
         Assert.Equal([string.Format(Accept, "phone")], await server.WaitForFirewallCalls(1));
     }

@@ -45,8 +45,8 @@ sealed class KnockServer : IAsyncDisposable, ILoggerProvider, ILogger
             $$"""{ "interfaceAddress": "127.0.0.1", "listenerPort": {{server.Port}}, "validTicketPeriod": 5000 }""");
         File.WriteAllText(server.ClientsFile, "[]");
         var store = new ClientStore(server.ClientsFile);
-        foreach (var client in clients) store.A()[client.Id] = client;
-        await store.B();
+        foreach (var client in clients) store.GetClients()[client.Id] = client;
+        await store.SaveAsync();
 
         Environment.SetEnvironmentVariable("KNOCK_TEST_IPTABLES_LOG", server.FirewallLog);
         var builder = Program.CreateBuilder(server.DataDirectory);

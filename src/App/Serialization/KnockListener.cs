@@ -51,8 +51,8 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
 
                     // A client is looked up in the stored clients first, then among the session
                     // clients, so a temporary client from a key request can also knock.
-                    if (!ClientRepository.A().TryGetValue(header.ClientId.Value, out var referenceClient)
-                        && !ClientStatus.a.TryGetValue(header.ClientId.Value, out referenceClient)
+                    if (!ClientRepository.GetClients().TryGetValue(header.ClientId.Value, out var referenceClient)
+                        && !ClientStatus.SessionClients.TryGetValue(header.ClientId.Value, out referenceClient)
                     )
                         throw new KnockRejectedException(Messages.dV());
 
@@ -89,7 +89,7 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
 
                             referenceClient.Updated = DateTime.Now;
 
-                            await ClientRepository.B();
+                            await ClientRepository.SaveAsync();
 
                             var ports = string.Empty;
                             foreach (var port in referenceClient.SecuredPorts)
@@ -100,34 +100,34 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
                                 break;
                             ports = ports[0..^1];
 
-                            IPTableModifier.A(receiveResult.RemoteEndPoint.Address, request.HostName(), request.Fingerprint(), ports);
+                            IPTableModifier.Allow(receiveResult.RemoteEndPoint.Address, request.HostName(), request.Fingerprint(), ports);
                             break;
                         case RequestKind.Session:
                             var ipAddress = await Config.GetServerAddressAsync();
 
-                            var session = ClientStatus.A(referenceClient);
+                            var session = ClientStatus.CreateSession(referenceClient);
                             break;
                         case RequestKind.TemporaryKey:
                             Logger.LogInformation(Messages.dw(), request.HostName());
 
-                            var temporaryClient = ClientStatus.A(referenceClient, request);
-                            ClientRepository.a().Add(temporaryClient);
+                            var temporaryClient = ClientStatus.CreateTemporaryClient(referenceClient, request);
+                            ClientRepository.GetTemporaryClients().Add(temporaryClient);
 
                             // The new temporary key is returned encrypted under the client's
                             // current key.
-                            await udp.SendAsync(referenceClient.EncryptionKey.b().A(temporaryClient.EncryptionKey.B()).AsMemory(), receiveResult.RemoteEndPoint, default);
+                            await udp.SendAsync(referenceClient.EncryptionKey.CreateCipher().Encrypt(temporaryClient.EncryptionKey.GetBytes()).AsMemory(), receiveResult.RemoteEndPoint, default);
                             break;
                     }
                 }
                 catch (KnockRejectedException x)
                 {
                     Logger.LogError(x, Messages.dx(), $"{receiveResult.RemoteEndPoint}");
-                    IPTableModifier.A(receiveResult.RemoteEndPoint.Address);
+                    IPTableModifier.Block(receiveResult.RemoteEndPoint.Address);
                 }
                 catch (Exception x)
                 {
                     Logger.LogError(x, Messages.dx(), $"{receiveResult.RemoteEndPoint}");
-                    IPTableModifier.A(receiveResult.RemoteEndPoint.Address);
+                    IPTableModifier.Block(receiveResult.RemoteEndPoint.Address);
 
                     throw;
                 }
@@ -138,7 +138,7 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
     public override Task StopAsync(CancellationToken cancellationToken)
     {
         // The firewall controller is called before the base stop.
-        IPTableModifier.b();
+        IPTableModifier.DeleteRules();
 
         return base.StopAsync(cancellationToken);
     }

@@ -45,7 +45,7 @@ public static class KnockPayload
 
     public static Handshake Read(byte[] datagram, EncryptionKey key)
     {
-        var plain = key.b().a(datagram[PacketHeaderParser.Length..]);
+        var plain = key.CreateCipher().Decrypt(datagram[PacketHeaderParser.Length..]);
         return new Handshake(
             (RequestKind)plain[0],
             BinaryPrimitives.ReadInt64LittleEndian(plain.AsSpan(StampOffset)),

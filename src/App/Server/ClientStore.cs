@@ -19,14 +19,14 @@ public class ClientStore(string path)
     private readonly List<Client> TemporaryClients = [];
     private readonly SemaphoreSlim WriteLock = new(1, 1);
 
-    public Dictionary<Guid, Client> A() => Clients;
+    public Dictionary<Guid, Client> GetClients() => Clients;
 
-    public List<Client> a() => TemporaryClients;
+    public List<Client> GetTemporaryClients() => TemporaryClients;
 
     /// <summary>
     /// Knocks are handled in parallel, so one write at a time goes to the file.
     /// </summary>
-    public async Task B()
+    public async Task SaveAsync()
     {
         await WriteLock.WaitAsync();
         try

@@ -10,9 +10,9 @@ public class EncryptionKey
 {
     public byte[] Key { get; set; } = RandomNumberGenerator.GetBytes(32);
 
-    public byte[] B() => Key;
+    public byte[] GetBytes() => Key;
 
-    public KeyCipher b() => new(Key);
+    public KeyCipher CreateCipher() => new(Key);
 }
 
 /// <summary>
@@ -20,14 +20,14 @@ public class EncryptionKey
 /// </summary>
 public class KeyCipher(byte[] key)
 {
-    public byte[] A(byte[] plain)
+    public byte[] Encrypt(byte[] plain)
     {
         using var aes = Aes.Create();
         aes.Key = key;
         return [.. aes.IV, .. aes.EncryptCbc(plain, aes.IV)];
     }
 
-    public byte[] a(byte[] message)
+    public byte[] Decrypt(byte[] message)
     {
         using var aes = Aes.Create();
         aes.Key = key;

@@ -18,18 +18,18 @@ public class FirewallController
     /// <summary>
     /// Accepts tcp from the address to the ports, commented with host name and fingerprint.
     /// </summary>
-    public void A(IPAddress address, string hostName, Packet fingerprint, string ports) =>
+    public void Allow(IPAddress address, string hostName, Packet fingerprint, string ports) =>
         Insert(Rule(Messages.FirewallAcceptRule(), address, ports, hostName, fingerprint));
 
     /// <summary>
     /// Drops everything from the address.
     /// </summary>
-    public void A(IPAddress address) => Insert(Rule(Messages.FirewallDropRule(), address));
+    public void Block(IPAddress address) => Insert(Rule(Messages.FirewallDropRule(), address));
 
     /// <summary>
     /// Deletes every inserted rule, newest first.
     /// </summary>
-    public void b()
+    public void DeleteRules()
     {
         while (InsertedRules.TryPop(out var rule))
             Run([.. Messages.FirewallDeleteArguments().Split(' '), .. rule]);

@@ -9,15 +9,15 @@ using System.Collections.Concurrent;
 /// </summary>
 public class SessionManager
 {
-    public readonly ConcurrentDictionary<Guid, Client> a = new();
+    public readonly ConcurrentDictionary<Guid, Client> SessionClients = new();
 
-    public Session A(Client client) => new(Guid.NewGuid(), client.HostName);
+    public Session CreateSession(Client client) => new(Guid.NewGuid(), client.HostName);
 
     /// <summary>
     /// Makes a temporary client with a new id and key, bound to the requesting host and
     /// fingerprint, that opens the reference client's ports.
     /// </summary>
-    public Client A(Client reference, Handshake request)
+    public Client CreateTemporaryClient(Client reference, Handshake request)
     {
         var client = new Client
         {
@@ -29,7 +29,7 @@ public class SessionManager
             Enabled = true,
             Updated = DateTime.Now,
         };
-        a[client.Id] = client;
+        SessionClients[client.Id] = client;
         return client;
     }
 }
