@@ -58,11 +58,11 @@ namespace Accounts
         /// Event handlers are attached after InitializeComponent because the text boxes do not
         /// exist before it runs.
         /// </summary>
-        public AccountPanel(IAccountService x, Guid y)
+        public AccountPanel(IAccountService service, Guid userId)
         {
             InitializeComponent();
-            service = x;
-            userId = y;
+            this.service = service;
+            this.userId = userId;
 
             phoneTextBox.TextChanged += OnPhoneChanged;
             emailTextBox.TextChanged += OnEmailChanged;
@@ -70,18 +70,18 @@ namespace Accounts
             passwordTextBox.TextChanged += OnConfirmPasswordChanged;
             this.MouseMove += OnMouseMove;
             
-            service = x;
+            this.service = service;
         }
 
-        public void SetService(IAccountService x) {
-            service = x;
+        public void SetService(IAccountService service) {
+            this.service = service;
         }
 
-        public void SetUserId(Guid x) {
-            userId = x;
+        public void SetUserId(Guid userId) {
+            this.userId = userId;
         }
 
-        private void OnConfirmPasswordChanged(object sender, EventArgs x) {
+        private void OnConfirmPasswordChanged(object sender, EventArgs e) {
             if (confirmPasswordTextBox.Text != passwordTextBox.Text) {
                 passwordMismatchLabel.Visible = true;
                 passwordsMatch = false;
@@ -92,7 +92,7 @@ namespace Accounts
             }
         }
 
-        private void OnEmailChanged(object sender, EventArgs x)
+        private void OnEmailChanged(object sender, EventArgs e)
         {
             // Any text containing '@' counts as a valid e-mail here.
             if (emailTextBox.Text.Contains('@'))
@@ -110,11 +110,11 @@ namespace Accounts
         /// is recomputed only when the mouse moves over the panel surface itself, not over its
         /// child controls.
         /// </summary>
-        private void OnMouseMove(object sender, MouseEventArgs x) {
+        private void OnMouseMove(object sender, MouseEventArgs e) {
             this.UpdateRegisterButton();
         }
 
-        private void OnPhoneChanged(object sender, EventArgs x) {
+        private void OnPhoneChanged(object sender, EventArgs e) {
             if (!System.Text.RegularExpressions.Regex.IsMatch(phoneTextBox.Text, Messages.PhonePattern()))
             {
                 phoneValid = false;
@@ -132,12 +132,12 @@ namespace Accounts
         /// makes int.Parse throw, and the generic catch reports it. A missing category throws
         /// FormatException with its own message.
         /// </summary>
-        private async void OnRegisterClick(object x, EventArgs y)
+        private async void OnRegisterClick(object sender, EventArgs e)
         {
             try
             {
                 // rejestracja
-                RegistrationRequest z = new RegistrationRequest(
+                RegistrationRequest request = new RegistrationRequest(
                     firstNameTextBox.Text,
                     string.IsNullOrEmpty(secondNameTextBox.Text) ? null : secondNameTextBox.Text,
                     lastNameTextBox.Text,
@@ -148,20 +148,20 @@ namespace Accounts
                     Messages.RegistrationDefault()
                 );
 
-                await service.A(z);
+                await service.A(request);
                 MessageBox.Show(Messages.SuccessMessage());
             }
-            catch (AppException2 z)
+            catch (AppException2 ex)
             {
-                MessageBox.Show(z.Message, Messages.ServerErrorCaption());
+                MessageBox.Show(ex.Message, Messages.ServerErrorCaption());
             }
-            catch (Exception aa)
+            catch (Exception ex)
             {
-                MessageBox.Show(aa.Message, Messages.ErrorCaption());
+                MessageBox.Show(ex.Message, Messages.ErrorCaption());
             }
         }
 
-        private void OnCategorySelected(object x, EventArgs y)
+        private void OnCategorySelected(object sender, EventArgs e)
         {
             categorySelected = true;
         }
@@ -186,7 +186,7 @@ namespace Accounts
         /// Catch clauses must stay ordered from most to least specific; a base exception listed
         /// first would swallow the later ones.
         /// </summary>
-        private async void OnChangePasswordClick(object x, EventArgs y) {
+        private async void OnChangePasswordClick(object sender, EventArgs e) {
             // zmiana hasła
             
             try {
@@ -198,11 +198,11 @@ namespace Accounts
             catch (App.Failures.SpecificException) {
                 MessageBox.Show(Messages.InvalidPasswordMessage(), Messages.ValidationCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            catch(AppException2 z) {
-                MessageBox.Show(z.Message, Messages.ServerErrorCaption());
+            catch(AppException2 ex) {
+                MessageBox.Show(ex.Message, Messages.ServerErrorCaption());
             }
-            catch(Exception aa) {
-                MessageBox.Show(aa.Message, Messages.ErrorCaption());
+            catch(Exception ex) {
+                MessageBox.Show(ex.Message, Messages.ErrorCaption());
             }
         }
 
@@ -210,14 +210,14 @@ namespace Accounts
         /// Twelve random bytes encode to exactly 16 Base64 characters with no '=' padding, since 12
         /// is a multiple of 3.
         /// </summary>
-        private void OnGeneratePasswordClick(object x, EventArgs y) {
-            byte[] aa = new byte[12];
-            RandomNumberGenerator.Fill(aa);
-            string z = Convert.ToBase64String(aa);
-            passwordTextBox.Text = z;
+        private void OnGeneratePasswordClick(object sender, EventArgs e) {
+            byte[] bytes = new byte[12];
+            RandomNumberGenerator.Fill(bytes);
+            string password = Convert.ToBase64String(bytes);
+            passwordTextBox.Text = password;
             // Setting the confirm box raises OnConfirmPasswordChanged, which sets passwordsMatch
             // to true because both boxes now hold the same text.
-            confirmPasswordTextBox.Text = z;
+            confirmPasswordTextBox.Text = password;
             // '\0' turns masking off so the generated password can be read; the confirm box stays
             // masked.
             passwordTextBox.PasswordChar = '\0';
