@@ -69,8 +69,6 @@ namespace Accounts
             confirmPasswordTextBox.TextChanged += OnConfirmPasswordChanged;
             passwordTextBox.TextChanged += OnConfirmPasswordChanged;
             this.MouseMove += OnMouseMove;
-            
-            this.service = service;
         }
 
         public void SetService(IAccountService service) {
