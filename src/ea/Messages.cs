@@ -7,25 +7,25 @@ namespace ea;
 public static class Messages
 {
     // Knock listener: rejection messages and log templates.
-    public static string du() => "The datagram is too short to hold a client id";
-    public static string dV() => "The client id is not known";
-    public static string dW() => "The knock is older than the valid ticket period";
-    public static string dX() => "The fingerprint or host name does not match the registered client";
-    public static string dv() => "Knock from disabled client {HostName} at {RemoteEndPoint} ignored";
-    public static string dw() => "Accepted knock from {HostName}";
-    public static string dx() => "Rejected knock from {RemoteEndPoint}";
-    public static string k() => ",";
+    public static string MissingClientIdMessage() => "The datagram is too short to hold a client id";
+    public static string UnknownClientMessage() => "The client id is not known";
+    public static string ExpiredKnockMessage() => "The knock is older than the valid ticket period";
+    public static string ClientMismatchMessage() => "The fingerprint or host name does not match the registered client";
+    public static string DisabledClientLogTemplate() => "Knock from disabled client {HostName} at {RemoteEndPoint} ignored";
+    public static string AcceptedKnockLogTemplate() => "Accepted knock from {HostName}";
+    public static string RejectedKnockLogTemplate() => "Rejected knock from {RemoteEndPoint}";
+    public static string PortSeparator() => ",";
 
     // Packet.
-    public static string aQ() => "text";
-    public static string CI() => "bytes";
-    public static string Ch() => "A fingerprint is 39 characters long";
-    public static string Ci() => "A fingerprint is 39 bytes long";
-    public static string CJ() => "0000:0000:0000:0000:0000:0000:0000:0000";
+    public static string TextName() => "text";
+    public static string BytesName() => "bytes";
+    public static string FingerprintLengthMessage() => "A fingerprint is 39 characters long";
+    public static string FingerprintByteCountMessage() => "A fingerprint is 39 bytes long";
+    public static string SampleFingerprint() => "0000:0000:0000:0000:0000:0000:0000:0000";
 
     // ServerJsonContext: converter errors and encoded property names.
-    public static string bm() => "The converter '{0}' cannot convert the type '{1}'";
-    public static string bN() => "The converter factory '{0}' returned null or another factory";
+    public static string ConverterCannotConvertFormat() => "The converter '{0}' cannot convert the type '{1}'";
+    public static string InvalidFactoryResultFormat() => "The converter factory '{0}' returned null or another factory";
     public static string ap() => "interfaceAddress";
     public static string aq() => "listenerPort";
     public static string bn() => "validTicketPeriod";

@@ -47,14 +47,14 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
                     var header = PacketHeaderParser.Parse(receiveResult.Buffer);
 
                     if (!header.ClientId.HasValue)
-                        throw new KnockRejectedException(Messages.du());
+                        throw new KnockRejectedException(Messages.MissingClientIdMessage());
 
                     // A client is looked up in the stored clients first, then among the session
                     // clients, so a temporary client from a key request can also knock.
                     if (!ClientRepository.GetClients().TryGetValue(header.ClientId.Value, out var referenceClient)
                         && !ClientStatus.SessionClients.TryGetValue(header.ClientId.Value, out referenceClient)
                     )
-                        throw new KnockRejectedException(Messages.dV());
+                        throw new KnockRejectedException(Messages.UnknownClientMessage());
 
                     // The payload can only be read once the client is known, because it is opened
                     // with that client's encryption key.
@@ -62,14 +62,14 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
 
                     if (!referenceClient.Enabled)
                     {
-                        Logger.LogWarning(Messages.dv(), request.HostName(), receiveResult.RemoteEndPoint);
+                        Logger.LogWarning(Messages.DisabledClientLogTemplate(), request.HostName(), receiveResult.RemoteEndPoint);
                         return;
                     }
 
                     // Packets older than ValidTicketPeriod milliseconds are rejected; with a
                     // period of 5000, a packet stamped 6 seconds ago fails.
                     if (DateTime.Now - request.Stamp() > TimeSpan.FromMilliseconds(Config.Get().ValidTicketPeriod))
-                        throw new KnockRejectedException(Messages.dW());
+                        throw new KnockRejectedException(Messages.ExpiredKnockMessage());
 
                     switch (request.Kind())
                     {
@@ -78,13 +78,13 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
                             // client, and later knocks must match both.
                             if (referenceClient.Fingerprint == Packet.Sample)
                             {
-                                Logger.LogInformation(Messages.dw(), request.HostName());
+                                Logger.LogInformation(Messages.AcceptedKnockLogTemplate(), request.HostName());
                                 referenceClient.Register(request.HostName(), request.Fingerprint());
                             }
                             else
                             {
                                 if (referenceClient.Fingerprint != request.Fingerprint() || referenceClient.HostName != request.HostName())
-                                    throw new KnockRejectedException(Messages.dX());
+                                    throw new KnockRejectedException(Messages.ClientMismatchMessage());
                             }
 
                             referenceClient.Updated = DateTime.Now;
@@ -93,7 +93,7 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
 
                             var ports = string.Empty;
                             foreach (var port in referenceClient.SecuredPorts)
-                                ports += port + Messages.k();
+                                ports += port + Messages.PortSeparator();
                             // A client with no secured ports has nothing to open; otherwise this
                             // drops the trailing separator added after the last port.
                             if (ports.Length == 0)
@@ -108,7 +108,7 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
                             var session = ClientStatus.CreateSession(referenceClient);
                             break;
                         case RequestKind.TemporaryKey:
-                            Logger.LogInformation(Messages.dw(), request.HostName());
+                            Logger.LogInformation(Messages.AcceptedKnockLogTemplate(), request.HostName());
 
                             var temporaryClient = ClientStatus.CreateTemporaryClient(referenceClient, request);
                             ClientRepository.GetTemporaryClients().Add(temporaryClient);
@@ -121,12 +121,12 @@ public class KnockListener(ILogger<KnockListener> logger, ConfigWrapper<ServerCo
                 }
                 catch (KnockRejectedException x)
                 {
-                    Logger.LogError(x, Messages.dx(), $"{receiveResult.RemoteEndPoint}");
+                    Logger.LogError(x, Messages.RejectedKnockLogTemplate(), $"{receiveResult.RemoteEndPoint}");
                     IPTableModifier.Block(receiveResult.RemoteEndPoint.Address);
                 }
                 catch (Exception x)
                 {
-                    Logger.LogError(x, Messages.dx(), $"{receiveResult.RemoteEndPoint}");
+                    Logger.LogError(x, Messages.RejectedKnockLogTemplate(), $"{receiveResult.RemoteEndPoint}");
                     IPTableModifier.Block(receiveResult.RemoteEndPoint.Address);
 
                     throw;

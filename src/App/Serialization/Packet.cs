@@ -11,21 +11,21 @@ public readonly struct Packet: IEquatable<Packet>
     [JsonConstructor]
     public Packet(string text)
     {
-        ArgumentNullException.ThrowIfNull(text, ea.Messages.aQ());
-        if (text.Length != 39) throw new FormatException(ea.Messages.Ch());
+        ArgumentNullException.ThrowIfNull(text, ea.Messages.TextName());
+        if (text.Length != 39) throw new FormatException(ea.Messages.FingerprintLengthMessage());
         Text = text;
     }
-    public static readonly Packet Sample = new(ea.Messages.CJ());
+    public static readonly Packet Sample = new(ea.Messages.SampleFingerprint());
 
     public byte[] ToBytes() => System.Text.Encoding.UTF8.GetBytes(Text);
 
     public static Packet FromBytes(byte[] bytes)
     {
-        ArgumentNullException.ThrowIfNull(bytes, ea.Messages.CI());
+        ArgumentNullException.ThrowIfNull(bytes, ea.Messages.BytesName());
         // The byte count is checked here, the decoder throws on bytes that are not UTF-8, and the
         // char count is checked again in the constructor, so only 39 bytes that decode to 39 chars,
         // one byte each, are accepted.
-        if (bytes.Length != 39) throw new FormatException(ea.Messages.Ci());
+        if (bytes.Length != 39) throw new FormatException(ea.Messages.FingerprintByteCountMessage());
         return new Packet(new System.Text.UTF8Encoding(false, true).GetString(bytes));
     }
 

@@ -71,7 +71,7 @@ namespace App.Serialization
             {
                 // The format string receives the converter's type and the target type, in that
                 // order.
-                throw new InvalidOperationException(string.Format(Messages.bm(), converter.GetType(), type));
+                throw new InvalidOperationException(string.Format(Messages.ConverterCannotConvertFormat(), converter.GetType(), type));
             }
 
             if (converter is JsonConverterFactory factory)
@@ -83,7 +83,7 @@ namespace App.Serialization
                 {
                     // Only the factory's type is passed here, since there is no usable converter
                     // to name.
-                    throw new InvalidOperationException(string.Format(Messages.bN(), factory.GetType()));
+                    throw new InvalidOperationException(string.Format(Messages.InvalidFactoryResultFormat(), factory.GetType()));
                 }
             }
 
@@ -248,7 +248,7 @@ namespace App.Serialization
         private static readonly global::System.Text.Json.JsonEncodedText bFirstNameText = global::System.Text.Json.JsonEncodedText.Encode(Messages.aP(), null);
         private static readonly global::System.Text.Json.JsonEncodedText EncodedName06 = global::System.Text.Json.JsonEncodedText.Encode(Messages.aR(), null);
         private static readonly global::System.Text.Json.JsonEncodedText EncodedName07 = global::System.Text.Json.JsonEncodedText.Encode(Messages.ar(), null);
-        private static readonly global::System.Text.Json.JsonEncodedText bSecondNameText = global::System.Text.Json.JsonEncodedText.Encode(Messages.aQ(), null);
+        private static readonly global::System.Text.Json.JsonEncodedText bSecondNameText = global::System.Text.Json.JsonEncodedText.Encode(Messages.TextName(), null);
         private static readonly global::System.Text.Json.JsonEncodedText EncodedName09 = global::System.Text.Json.JsonEncodedText.Encode(Messages.bO(), null);
         private static readonly global::System.Text.Json.JsonEncodedText EncodedName10 = global::System.Text.Json.JsonEncodedText.Encode(Messages.aT(), null);
         private static readonly global::System.Text.Json.JsonEncodedText EncodedName11 = global::System.Text.Json.JsonEncodedText.Encode(Messages.at(), null);
